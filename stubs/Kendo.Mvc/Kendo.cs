@@ -230,8 +230,8 @@ namespace Kendo.Mvc.UI.Fluent
         public FormItemBuilder<T> Field<TValue>(Expression<Func<T, TValue>> expression)
         {
             var member = ((MemberExpression)expression.Body).Member;
-            Field(member.Name);
-            return member.IsDefined(typeof(RequiredAttribute)) ? Set("validation", new { required = true }) : (FormItemBuilder<T>)this;
+            var item = Field(member.Name);
+            return member.IsDefined(typeof(RequiredAttribute)) ? item.Set("validation", new { required = true }) : item;
         }
 
         public FormItemBuilder<T> Label(Action<FormItemLabelBuilder> configure) => Set("label", Build(configure));
